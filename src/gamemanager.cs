@@ -298,20 +298,20 @@ public class Gamemanager : MonoBehaviour
    
    
     /// <summary>
-    /// Picks a praise clip index in the range of the goodd pool and starts playback; the coroutine
-    /// does the removal and reload.
+    /// Picks a praise clip from the goodd pool and starts playback; the coroutine does the removal
+    /// and reload.
     /// </summary>
     void GetRandomgood()
     {
        int randomquest = UnityEngine.Random.Range(0,goodd.Count);
-        curentgood = godans[randomquest];
+        curentgood = goodd[randomquest];
         StartCoroutine(playsound());
     }
 
      void GetRandombad()
     {
        int randomquest = UnityEngine.Random.Range(0,badd.Count);
-        curentbad = badans[randomquest];
+        curentbad = badd[randomquest];
         StartCoroutine(playsound2());
     }
 

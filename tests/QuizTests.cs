@@ -128,6 +128,29 @@ public class QuizTests
     }
 
     [Fact]
+    public void NoClipRepeatsBeforeAllOfItsPoolHasPlayed()
+    {
+        foreach (var answer in new Func<string>[] { Right, Wrong })
+        {
+            Program.Start("SampleScene");
+            var heard = new List<string>();
+            for (var round = 0; round < 3; round++)
+            {
+                Program.Command("startgame");
+                for (var question = 0; question < 4; question++)
+                {
+                    Program.Command(answer());
+                    if (heard.Count == 3)
+                        heard.Clear();
+                    Assert.DoesNotContain(Playing(), heard);
+                    heard.Add(Playing());
+                    Program.Command("2");
+                }
+            }
+        }
+    }
+
+    [Fact]
     public void PageButtonsAndDonateOpenTheirAddresses()
     {
         Program.Start("SampleScene");
