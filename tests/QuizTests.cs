@@ -66,6 +66,7 @@ public class QuizTests
         Assert.Contains($"{right} [green, locked]", screen);
         Assert.Equal(new[] { right }, buttonOfSlot.Where(b => GameObject.Find(b) != null));
         Assert.StartsWith("praise", Playing());
+        Assert.Contains($"no active button {right}", Program.Command(right));
 
         Program.Command("1");
         Assert.Equal(first, Label("questtext"));
@@ -92,6 +93,24 @@ public class QuizTests
         Assert.Equal(0, Game.displayedMark);
         Assert.Equal("2", Label("Numberofqouest"));
         Assert.NotEqual(first, Label("questtext"));
+    }
+
+    [Fact]
+    public void EveryWrongButtonOfEveryQuestionPaintsTheTrueOneGreen()
+    {
+        for (var offset = 1; offset < 4; offset++)
+        {
+            StartRound();
+            for (var question = 0; question < 4; question++)
+            {
+                var right = Right();
+                var screen = Program.Command(buttonOfSlot[(TrueSlot() + offset) % 4]);
+                Assert.Contains($"{right} [green, locked]", screen);
+                Assert.Equal(3, buttonOfSlot.Count(b => screen.Contains($"{b} [red]")));
+                Program.Command("2");
+            }
+            Assert.Equal("0", GameObject.Find("score").GetComponent<TextMesh>().text);
+        }
     }
 
     [Fact]
