@@ -41,17 +41,21 @@ public static class Program
         .Where(field => !field.IsLiteral && !field.IsInitOnly)
         .Select(field => (field, field.GetValue(null))).ToArray();
 
-    /// <summary>A number lets that many seconds pass; a name taps the active, interactable button of that name.</summary>
+    /// <summary>A number lets that many seconds pass; a name taps the active, interactable button of that name in a frame.</summary>
     public static string Command(string line) => Capture(() =>
     {
         line = line.Trim();
         if (double.TryParse(line, NumberStyles.Float, CultureInfo.InvariantCulture, out var seconds))
             for (var frames = (int)Math.Round(seconds / Engine.step); frames > 0 && !Engine.quit; frames--)
                 Engine.Frame();
-        else if (GameObject.Find(line)?.GetComponent<Button>() is { interactable: true } button)
-            button.onClick.Invoke();
         else
-            Console.WriteLine($"no active button {line}");
+            Engine.Frame(() =>
+            {
+                if (GameObject.Find(line)?.GetComponent<Button>() is { interactable: true } button)
+                    button.onClick.Invoke();
+                else
+                    Console.WriteLine($"no active button {line}");
+            });
     });
 
     /// <summary>What the scripts print while it runs, then the screen.</summary>

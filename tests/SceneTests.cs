@@ -15,6 +15,11 @@ public class SceneTests
         Assert.Equal("ui", SceneManager.GetActiveScene().name);
         Program.Command("0.1");
         Assert.Equal("SampleScene", SceneManager.GetActiveScene().name);
+
+        // A tap at once after the load comes after the quiz's Start, as in Unity.
+        Program.Command("startgame");
+        Program.Command("1");
+        Assert.NotNull(GameObject.Find("level1"));
     }
 
     [Fact]

@@ -30,7 +30,8 @@ namespace UnityEngine
             Frame();
         }
 
-        public static void Frame()
+        /// <summary>One frame; the player's input comes after the Start messages, as Unity's event system does.</summary>
+        public static void Frame(Action input = null)
         {
             realtime += step;
             Time.deltaTime = (float)step * Time.timeScale;
@@ -41,6 +42,7 @@ namespace UnityEngine
                     script.started = true;
                     script.Send("Start");
                 }
+            input?.Invoke();
             foreach (var script in Scripts())
                 if (script.started && script.gameObject.activeInHierarchy)
                     script.Send("Update");
