@@ -7,7 +7,7 @@ namespace UnityEngine.UI
     public class Text : Component
     {
         public string text;
-        public Color color = Color.white;
+        public Color color;
     }
 
     /// <summary>A blank placeholder for art.</summary>
@@ -20,7 +20,7 @@ namespace UnityEngine.UI
 
     public class Button : Component
     {
-        public ColorBlock colors = new ColorBlock { normalColor = Color.white, pressedColor = Color.white, highlightedColor = Color.white };
+        public ColorBlock colors = new ColorBlock { normalColor = Color.white };
         /// <summary>A locked button takes no tap.</summary>
         public bool interactable = true;
         public readonly Events.UnityEvent onClick = new Events.UnityEvent();
