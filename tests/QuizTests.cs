@@ -18,7 +18,11 @@ public class QuizTests
     static Gamemanager Game => GameObject.Find("Gamemanager").GetComponent<Gamemanager>();
     static string Label(string name) => GameObject.Find(name).GetComponent<Text>().text;
     static questions Shown() => Game.questions.Single(q => q.question == Label("questtext"));
-    static int TrueSlot() => new[] { Shown().is1fact, Shown().is2fact, Shown().is3fact, Shown().is4fact }.ToList().IndexOf(true);
+    static int TrueSlot()
+    {
+        var shown = Shown();
+        return Array.IndexOf(new[] { shown.is1fact, shown.is2fact, shown.is3fact, shown.is4fact }, true);
+    }
     static string Right() => buttonOfSlot[TrueSlot()];
     static string Wrong() => buttonOfSlot[(TrueSlot() + 1) % 4];
     static string Playing() => GameObject.Find("modasay").GetComponent<AudioSource>().clip.name;
