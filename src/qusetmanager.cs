@@ -68,11 +68,14 @@ public class qusetmanager : MonoBehaviour
         }
     }
     /// <summary>
-    /// Each call adds one point.
+    /// Adds one point, unless this question has already been answered or has timed out.
     /// </summary>
     public void ShowCorrectAnswer()
     {
-        mark++;
+        if(!timerstart)
+        {
+            mark++;
+        }
         sad.SetActive(false);
         happy.SetActive(true);
         timerstart = true;

@@ -34,12 +34,16 @@ public class SceneTests
         Assert.Contains("no1 [red]", screen);
         Assert.NotNull(GameObject.Find("happy"));
         Assert.Equal(1, qusetmanager.mark);
+        Program.Command("no4");
+        Assert.Equal(1, qusetmanager.mark);
         Program.Command("0.5");
         Assert.Null(GameObject.Find("question1"));
         Assert.NotNull(GameObject.Find("question2"));
 
         Program.Command("10.2");
         Assert.NotNull(GameObject.Find("sad"));
+        Program.Command("no4");
+        Assert.Equal(1, qusetmanager.mark);
         Program.Command("1");
         Assert.NotNull(GameObject.Find("question3"));
         Assert.Equal("3", GameObject.Find("Numberofqouest").GetComponent<Text>().text);
