@@ -372,13 +372,13 @@ public class Gamemanager : MonoBehaviour
             Debug.Log(mark);
             mark++;
             StartCoroutine(stophappy());
-            var clouwha = button1.colors;
+            var cbbutton1 = button1.colors;
            // Green for the right answer; the other buttons are hidden so only the chosen one stays
            // visible.
-           clouwha.normalColor = new Color32(78,255,0,255);
-            clouwha.pressedColor = new Color32(78,255,0,255);
-            clouwha.highlightedColor = new Color32(78,255,0,255);
-              button1.colors = clouwha;
+           cbbutton1.normalColor = new Color32(78,255,0,255);
+            cbbutton1.pressedColor = new Color32(78,255,0,255);
+            cbbutton1.highlightedColor = new Color32(78,255,0,255);
+              button1.colors = cbbutton1;
     
    
       
@@ -401,28 +401,28 @@ public class Gamemanager : MonoBehaviour
           GetRandombad();
 
           Debug.Log("nnoo maan");
-            var clouwha = button1.colors;
-           clouwha.normalColor = new Color32(255,36,27,255);
-            clouwha.pressedColor = new Color32(255,36,27,255);
-            clouwha.highlightedColor = new Color32(255,36,27,255);
-              button1.colors = clouwha;
-           var clouwha2 = button2.colors;
-           clouwha2.normalColor = new Color32(255,36,27,255);
-            clouwha2.pressedColor = new Color32(255,36,27,255);
-            clouwha2.highlightedColor = new Color32(255,36,27,255);
-            button2.colors = clouwha2;
+            var cbbutton1 = button1.colors;
+           cbbutton1.normalColor = new Color32(255,36,27,255);
+            cbbutton1.pressedColor = new Color32(255,36,27,255);
+            cbbutton1.highlightedColor = new Color32(255,36,27,255);
+              button1.colors = cbbutton1;
+           var cbbutton2 = button2.colors;
+           cbbutton2.normalColor = new Color32(255,36,27,255);
+            cbbutton2.pressedColor = new Color32(255,36,27,255);
+            cbbutton2.highlightedColor = new Color32(255,36,27,255);
+            button2.colors = cbbutton2;
 
-          var clouwha3 = button3.colors;
-           clouwha3.normalColor = new Color32(255,36,27,255);
-            clouwha3.pressedColor = new Color32(255,36,27,255);
-            clouwha3.highlightedColor = new Color32(255,36,27,255);
-             button3.colors = clouwha3;
+          var cbbutton3 = button3.colors;
+           cbbutton3.normalColor = new Color32(255,36,27,255);
+            cbbutton3.pressedColor = new Color32(255,36,27,255);
+            cbbutton3.highlightedColor = new Color32(255,36,27,255);
+             button3.colors = cbbutton3;
 
-           var clouwha4 = button4.colors;
-           clouwha4.normalColor = new Color32(78,255,0,255);
-            clouwha4.pressedColor = new Color32(78,255,0,255);
-            clouwha4.highlightedColor = new Color32(78,255,0,255);
-             button4.colors = clouwha4;
+           var cbbutton4 = button4.colors;
+           cbbutton4.normalColor = new Color32(78,255,0,255);
+            cbbutton4.pressedColor = new Color32(78,255,0,255);
+            cbbutton4.highlightedColor = new Color32(78,255,0,255);
+             button4.colors = cbbutton4;
              button4.interactable = false;
         }
 
@@ -430,58 +430,58 @@ public class Gamemanager : MonoBehaviour
         {
           GetRandombad();
            
-            var clouwha = button1.colors;
-           clouwha.normalColor = new Color32(255,36,27,255);
-            clouwha.pressedColor = new Color32(255,36,27,255);
-            clouwha.highlightedColor = new Color32(255,36,27,255);
-              button1.colors = clouwha;
+            var cbbutton1 = button1.colors;
+           cbbutton1.normalColor = new Color32(255,36,27,255);
+            cbbutton1.pressedColor = new Color32(255,36,27,255);
+            cbbutton1.highlightedColor = new Color32(255,36,27,255);
+              button1.colors = cbbutton1;
 
-              var clouwha2 = button4.colors;
-           clouwha2.normalColor = new Color32(255,36,27,255);
-            clouwha2.pressedColor = new Color32(255,36,27,255);
-            clouwha2.highlightedColor = new Color32(255,36,27,255);
-            button4.colors = clouwha2;
+              var cbbutton4 = button4.colors;
+           cbbutton4.normalColor = new Color32(255,36,27,255);
+            cbbutton4.pressedColor = new Color32(255,36,27,255);
+            cbbutton4.highlightedColor = new Color32(255,36,27,255);
+            button4.colors = cbbutton4;
 
-            var clouwha3 = button3.colors;
-           clouwha3.normalColor = new Color32(255,36,27,255);
-            clouwha3.pressedColor = new Color32(255,36,27,255);
-            clouwha3.highlightedColor = new Color32(255,36,27,255);
-             button3.colors = clouwha3;
+            var cbbutton3 = button3.colors;
+           cbbutton3.normalColor = new Color32(255,36,27,255);
+            cbbutton3.pressedColor = new Color32(255,36,27,255);
+            cbbutton3.highlightedColor = new Color32(255,36,27,255);
+             button3.colors = cbbutton3;
 
-           var clouwha4 = button2.colors;
-           clouwha4.normalColor = new Color32(78,255,0,255);
-            clouwha4.pressedColor = new Color32(78,255,0,255);
-            clouwha4.highlightedColor = new Color32(78,255,0,255);
-             button2.colors = clouwha4;
+           var cbbutton2 = button2.colors;
+           cbbutton2.normalColor = new Color32(78,255,0,255);
+            cbbutton2.pressedColor = new Color32(78,255,0,255);
+            cbbutton2.highlightedColor = new Color32(78,255,0,255);
+             button2.colors = cbbutton2;
              button2.interactable = false;
         }
 
          if(curentquest.is4fact)
         {
           GetRandombad();
-            var clouwha = button1.colors;
-           clouwha.normalColor = new Color32(255,36,27,255);
-            clouwha.pressedColor = new Color32(255,36,27,255);
-            clouwha.highlightedColor = new Color32(255,36,27,255);
-              button1.colors = clouwha;
+            var cbbutton1 = button1.colors;
+           cbbutton1.normalColor = new Color32(255,36,27,255);
+            cbbutton1.pressedColor = new Color32(255,36,27,255);
+            cbbutton1.highlightedColor = new Color32(255,36,27,255);
+              button1.colors = cbbutton1;
 
-              var clouwha2 = button4.colors;
-           clouwha2.normalColor = new Color32(255,36,27,255);
-            clouwha2.pressedColor = new Color32(255,36,27,255);
-            clouwha2.highlightedColor = new Color32(255,36,27,255);
-            button4.colors = clouwha2;
+              var cbbutton4 = button4.colors;
+           cbbutton4.normalColor = new Color32(255,36,27,255);
+            cbbutton4.pressedColor = new Color32(255,36,27,255);
+            cbbutton4.highlightedColor = new Color32(255,36,27,255);
+            button4.colors = cbbutton4;
 
-            var clouwha3 = button2.colors;
-           clouwha3.normalColor = new Color32(255,36,27,255);
-            clouwha3.pressedColor = new Color32(255,36,27,255);
-            clouwha3.highlightedColor = new Color32(255,36,27,255);
-             button2.colors = clouwha3;
+            var cbbutton2 = button2.colors;
+           cbbutton2.normalColor = new Color32(255,36,27,255);
+            cbbutton2.pressedColor = new Color32(255,36,27,255);
+            cbbutton2.highlightedColor = new Color32(255,36,27,255);
+             button2.colors = cbbutton2;
 
-           var clouwha4 = button3.colors;
-           clouwha4.normalColor = new Color32(78,255,0,255);
-            clouwha4.pressedColor = new Color32(78,255,0,255);
-            clouwha4.highlightedColor = new Color32(78,255,0,255);
-             button3.colors = clouwha4;
+           var cbbutton3 = button3.colors;
+           cbbutton3.normalColor = new Color32(78,255,0,255);
+            cbbutton3.pressedColor = new Color32(78,255,0,255);
+            cbbutton3.highlightedColor = new Color32(78,255,0,255);
+             button3.colors = cbbutton3;
              button3.interactable = false;
         }
 
@@ -511,11 +511,11 @@ public class Gamemanager : MonoBehaviour
             mark++;
        
         button4.interactable = false;
-        var clouwha = button4.colors;
-           clouwha.normalColor = new Color32(78,255,0,255);
-            clouwha.pressedColor = new Color32(78,255,0,255);
-            clouwha.highlightedColor = new Color32(78,255,0,255);
-              button4.colors = clouwha;
+        var cbbutton4 = button4.colors;
+           cbbutton4.normalColor = new Color32(78,255,0,255);
+            cbbutton4.pressedColor = new Color32(78,255,0,255);
+            cbbutton4.highlightedColor = new Color32(78,255,0,255);
+              button4.colors = cbbutton4;
          button1.gameObject.SetActive(false);
         
        button3.gameObject.SetActive(false);
@@ -528,28 +528,28 @@ public class Gamemanager : MonoBehaviour
           GetRandombad();
 
           Debug.Log("nnoo maan");
-            var clouwha = button4.colors;
-           clouwha.normalColor = new Color32(255,36,27,255);
-            clouwha.pressedColor = new Color32(255,36,27,255);
-            clouwha.highlightedColor = new Color32(255,36,27,255);
-              button4.colors = clouwha;
-           var clouwha2 = button2.colors;
-           clouwha2.normalColor = new Color32(255,36,27,255);
-            clouwha2.pressedColor = new Color32(255,36,27,255);
-            clouwha2.highlightedColor = new Color32(255,36,27,255);
-            button2.colors = clouwha2;
+            var cbbutton4 = button4.colors;
+           cbbutton4.normalColor = new Color32(255,36,27,255);
+            cbbutton4.pressedColor = new Color32(255,36,27,255);
+            cbbutton4.highlightedColor = new Color32(255,36,27,255);
+              button4.colors = cbbutton4;
+           var cbbutton2 = button2.colors;
+           cbbutton2.normalColor = new Color32(255,36,27,255);
+            cbbutton2.pressedColor = new Color32(255,36,27,255);
+            cbbutton2.highlightedColor = new Color32(255,36,27,255);
+            button2.colors = cbbutton2;
 
-          var clouwha3 = button3.colors;
-           clouwha3.normalColor = new Color32(255,36,27,255);
-            clouwha3.pressedColor = new Color32(255,36,27,255);
-            clouwha3.highlightedColor = new Color32(255,36,27,255);
-             button3.colors = clouwha3;
+          var cbbutton3 = button3.colors;
+           cbbutton3.normalColor = new Color32(255,36,27,255);
+            cbbutton3.pressedColor = new Color32(255,36,27,255);
+            cbbutton3.highlightedColor = new Color32(255,36,27,255);
+             button3.colors = cbbutton3;
 
-           var clouwha4 = button1.colors;
-           clouwha4.normalColor = new Color32(78,255,0,255);
-            clouwha4.pressedColor = new Color32(78,255,0,255);
-            clouwha4.highlightedColor = new Color32(78,255,0,255);
-             button1.colors = clouwha4;
+           var cbbutton1 = button1.colors;
+           cbbutton1.normalColor = new Color32(78,255,0,255);
+            cbbutton1.pressedColor = new Color32(78,255,0,255);
+            cbbutton1.highlightedColor = new Color32(78,255,0,255);
+             button1.colors = cbbutton1;
              button1.interactable = false;
         }
 
@@ -557,58 +557,58 @@ public class Gamemanager : MonoBehaviour
         {
           GetRandombad();
            
-            var clouwha = button1.colors;
-           clouwha.normalColor = new Color32(255,36,27,255);
-            clouwha.pressedColor = new Color32(255,36,27,255);
-            clouwha.highlightedColor = new Color32(255,36,27,255);
-              button1.colors = clouwha;
+            var cbbutton1 = button1.colors;
+           cbbutton1.normalColor = new Color32(255,36,27,255);
+            cbbutton1.pressedColor = new Color32(255,36,27,255);
+            cbbutton1.highlightedColor = new Color32(255,36,27,255);
+              button1.colors = cbbutton1;
 
-              var clouwha2 = button4.colors;
-           clouwha2.normalColor = new Color32(255,36,27,255);
-            clouwha2.pressedColor = new Color32(255,36,27,255);
-            clouwha2.highlightedColor = new Color32(255,36,27,255);
-            button4.colors = clouwha2;
+              var cbbutton4 = button4.colors;
+           cbbutton4.normalColor = new Color32(255,36,27,255);
+            cbbutton4.pressedColor = new Color32(255,36,27,255);
+            cbbutton4.highlightedColor = new Color32(255,36,27,255);
+            button4.colors = cbbutton4;
 
-            var clouwha3 = button3.colors;
-           clouwha3.normalColor = new Color32(255,36,27,255);
-            clouwha3.pressedColor = new Color32(255,36,27,255);
-            clouwha3.highlightedColor = new Color32(255,36,27,255);
-             button3.colors = clouwha3;
+            var cbbutton3 = button3.colors;
+           cbbutton3.normalColor = new Color32(255,36,27,255);
+            cbbutton3.pressedColor = new Color32(255,36,27,255);
+            cbbutton3.highlightedColor = new Color32(255,36,27,255);
+             button3.colors = cbbutton3;
 
-           var clouwha4 = button2.colors;
-           clouwha4.normalColor = new Color32(78,255,0,255);
-            clouwha4.pressedColor = new Color32(78,255,0,255);
-            clouwha4.highlightedColor = new Color32(78,255,0,255);
-             button2.colors = clouwha4;
+           var cbbutton2 = button2.colors;
+           cbbutton2.normalColor = new Color32(78,255,0,255);
+            cbbutton2.pressedColor = new Color32(78,255,0,255);
+            cbbutton2.highlightedColor = new Color32(78,255,0,255);
+             button2.colors = cbbutton2;
              button2.interactable = false;
         }
 
          if(curentquest.is4fact)
         {
           GetRandombad();
-            var clouwha = button4.colors;
-           clouwha.normalColor = new Color32(255,36,27,255);
-            clouwha.pressedColor = new Color32(255,36,27,255);
-            clouwha.highlightedColor = new Color32(255,36,27,255);
-              button4.colors = clouwha;
+            var cbbutton4 = button4.colors;
+           cbbutton4.normalColor = new Color32(255,36,27,255);
+            cbbutton4.pressedColor = new Color32(255,36,27,255);
+            cbbutton4.highlightedColor = new Color32(255,36,27,255);
+              button4.colors = cbbutton4;
 
-              var clouwha2 = button2.colors;
-           clouwha2.normalColor = new Color32(255,36,27,255);
-            clouwha2.pressedColor = new Color32(255,36,27,255);
-            clouwha2.highlightedColor = new Color32(255,36,27,255);
-            button2.colors = clouwha2;
+              var cbbutton2 = button2.colors;
+           cbbutton2.normalColor = new Color32(255,36,27,255);
+            cbbutton2.pressedColor = new Color32(255,36,27,255);
+            cbbutton2.highlightedColor = new Color32(255,36,27,255);
+            button2.colors = cbbutton2;
 
-            var clouwha3 = button1.colors;
-           clouwha3.normalColor = new Color32(255,36,27,255);
-            clouwha3.pressedColor = new Color32(255,36,27,255);
-            clouwha3.highlightedColor = new Color32(255,36,27,255);
-             button1.colors = clouwha3;
+            var cbbutton1 = button1.colors;
+           cbbutton1.normalColor = new Color32(255,36,27,255);
+            cbbutton1.pressedColor = new Color32(255,36,27,255);
+            cbbutton1.highlightedColor = new Color32(255,36,27,255);
+             button1.colors = cbbutton1;
 
-           var clouwha4 = button3.colors;
-           clouwha4.normalColor = new Color32(78,255,0,255);
-            clouwha4.pressedColor = new Color32(78,255,0,255);
-            clouwha4.highlightedColor = new Color32(78,255,0,255);
-             button3.colors = clouwha4;
+           var cbbutton3 = button3.colors;
+           cbbutton3.normalColor = new Color32(78,255,0,255);
+            cbbutton3.pressedColor = new Color32(78,255,0,255);
+            cbbutton3.highlightedColor = new Color32(78,255,0,255);
+             button3.colors = cbbutton3;
              button3.interactable = false;
         }
         StartCoroutine(gotonextquest());
@@ -632,11 +632,11 @@ public class Gamemanager : MonoBehaviour
             mark++;
 
         button2.interactable = false;
-         var clouwha = button2.colors;
-           clouwha.normalColor = new Color32(78,255,0,255);
-            clouwha.pressedColor = new Color32(78,255,0,255);
-            clouwha.highlightedColor = new Color32(78,255,0,255);
-              button2.colors = clouwha;
+         var cbbutton2 = button2.colors;
+           cbbutton2.normalColor = new Color32(78,255,0,255);
+            cbbutton2.pressedColor = new Color32(78,255,0,255);
+            cbbutton2.highlightedColor = new Color32(78,255,0,255);
+              button2.colors = cbbutton2;
         button1.gameObject.SetActive(false);
         
         button3.gameObject.SetActive(false);
@@ -649,28 +649,28 @@ public class Gamemanager : MonoBehaviour
           GetRandombad();
 
           Debug.Log("nnoo maan");
-            var clouwha = button2.colors;
-           clouwha.normalColor = new Color32(255,36,27,255);
-            clouwha.pressedColor = new Color32(255,36,27,255);
-            clouwha.highlightedColor = new Color32(255,36,27,255);
-              button2.colors = clouwha;
-           var clouwha2 = button3.colors;
-           clouwha2.normalColor = new Color32(255,36,27,255);
-            clouwha2.pressedColor = new Color32(255,36,27,255);
-            clouwha2.highlightedColor = new Color32(255,36,27,255);
-            button3.colors = clouwha2;
+            var cbbutton2 = button2.colors;
+           cbbutton2.normalColor = new Color32(255,36,27,255);
+            cbbutton2.pressedColor = new Color32(255,36,27,255);
+            cbbutton2.highlightedColor = new Color32(255,36,27,255);
+              button2.colors = cbbutton2;
+           var cbbutton3 = button3.colors;
+           cbbutton3.normalColor = new Color32(255,36,27,255);
+            cbbutton3.pressedColor = new Color32(255,36,27,255);
+            cbbutton3.highlightedColor = new Color32(255,36,27,255);
+            button3.colors = cbbutton3;
 
-          var clouwha3 = button1.colors;
-           clouwha3.normalColor = new Color32(255,36,27,255);
-            clouwha3.pressedColor = new Color32(255,36,27,255);
-            clouwha3.highlightedColor = new Color32(255,36,27,255);
-             button1.colors = clouwha3;
+          var cbbutton1 = button1.colors;
+           cbbutton1.normalColor = new Color32(255,36,27,255);
+            cbbutton1.pressedColor = new Color32(255,36,27,255);
+            cbbutton1.highlightedColor = new Color32(255,36,27,255);
+             button1.colors = cbbutton1;
 
-           var clouwha4 = button4.colors;
-           clouwha4.normalColor = new Color32(78,255,0,255);
-            clouwha4.pressedColor = new Color32(78,255,0,255);
-            clouwha4.highlightedColor = new Color32(78,255,0,255);
-             button4.colors = clouwha4;
+           var cbbutton4 = button4.colors;
+           cbbutton4.normalColor = new Color32(78,255,0,255);
+            cbbutton4.pressedColor = new Color32(78,255,0,255);
+            cbbutton4.highlightedColor = new Color32(78,255,0,255);
+             button4.colors = cbbutton4;
              button4.interactable = false;
         }
 
@@ -678,58 +678,58 @@ public class Gamemanager : MonoBehaviour
         {
           GetRandombad();
            
-            var clouwha = button4.colors;
-           clouwha.normalColor = new Color32(255,36,27,255);
-            clouwha.pressedColor = new Color32(255,36,27,255);
-            clouwha.highlightedColor = new Color32(255,36,27,255);
-              button4.colors = clouwha;
+            var cbbutton4 = button4.colors;
+           cbbutton4.normalColor = new Color32(255,36,27,255);
+            cbbutton4.pressedColor = new Color32(255,36,27,255);
+            cbbutton4.highlightedColor = new Color32(255,36,27,255);
+              button4.colors = cbbutton4;
 
-              var clouwha2 = button3.colors;
-           clouwha2.normalColor = new Color32(255,36,27,255);
-            clouwha2.pressedColor = new Color32(255,36,27,255);
-            clouwha2.highlightedColor = new Color32(255,36,27,255);
-            button3.colors = clouwha2;
+              var cbbutton3 = button3.colors;
+           cbbutton3.normalColor = new Color32(255,36,27,255);
+            cbbutton3.pressedColor = new Color32(255,36,27,255);
+            cbbutton3.highlightedColor = new Color32(255,36,27,255);
+            button3.colors = cbbutton3;
 
-            var clouwha3 = button2.colors;
-           clouwha3.normalColor = new Color32(255,36,27,255);
-            clouwha3.pressedColor = new Color32(255,36,27,255);
-            clouwha3.highlightedColor = new Color32(255,36,27,255);
-             button2.colors = clouwha3;
+            var cbbutton2 = button2.colors;
+           cbbutton2.normalColor = new Color32(255,36,27,255);
+            cbbutton2.pressedColor = new Color32(255,36,27,255);
+            cbbutton2.highlightedColor = new Color32(255,36,27,255);
+             button2.colors = cbbutton2;
 
-           var clouwha4 = button1.colors;
-           clouwha4.normalColor = new Color32(78,255,0,255);
-            clouwha4.pressedColor = new Color32(78,255,0,255);
-            clouwha4.highlightedColor = new Color32(78,255,0,255);
-             button1.colors = clouwha4;
+           var cbbutton1 = button1.colors;
+           cbbutton1.normalColor = new Color32(78,255,0,255);
+            cbbutton1.pressedColor = new Color32(78,255,0,255);
+            cbbutton1.highlightedColor = new Color32(78,255,0,255);
+             button1.colors = cbbutton1;
              button1.interactable = false;
         }
 
          if(curentquest.is4fact)
         {
           GetRandombad();
-            var clouwha = button4.colors;
-           clouwha.normalColor = new Color32(255,36,27,255);
-            clouwha.pressedColor = new Color32(255,36,27,255);
-            clouwha.highlightedColor = new Color32(255,36,27,255);
-              button4.colors = clouwha;
+            var cbbutton4 = button4.colors;
+           cbbutton4.normalColor = new Color32(255,36,27,255);
+            cbbutton4.pressedColor = new Color32(255,36,27,255);
+            cbbutton4.highlightedColor = new Color32(255,36,27,255);
+              button4.colors = cbbutton4;
 
-              var clouwha2 = button2.colors;
-           clouwha2.normalColor = new Color32(255,36,27,255);
-            clouwha2.pressedColor = new Color32(255,36,27,255);
-            clouwha2.highlightedColor = new Color32(255,36,27,255);
-            button2.colors = clouwha2;
+              var cbbutton2 = button2.colors;
+           cbbutton2.normalColor = new Color32(255,36,27,255);
+            cbbutton2.pressedColor = new Color32(255,36,27,255);
+            cbbutton2.highlightedColor = new Color32(255,36,27,255);
+            button2.colors = cbbutton2;
 
-            var clouwha3 = button1.colors;
-           clouwha3.normalColor = new Color32(255,36,27,255);
-            clouwha3.pressedColor = new Color32(255,36,27,255);
-            clouwha3.highlightedColor = new Color32(255,36,27,255);
-             button1.colors = clouwha3;
+            var cbbutton1 = button1.colors;
+           cbbutton1.normalColor = new Color32(255,36,27,255);
+            cbbutton1.pressedColor = new Color32(255,36,27,255);
+            cbbutton1.highlightedColor = new Color32(255,36,27,255);
+             button1.colors = cbbutton1;
 
-           var clouwha4 = button3.colors;
-           clouwha4.normalColor = new Color32(78,255,0,255);
-            clouwha4.pressedColor = new Color32(78,255,0,255);
-            clouwha4.highlightedColor = new Color32(78,255,0,255);
-             button3.colors = clouwha4;
+           var cbbutton3 = button3.colors;
+           cbbutton3.normalColor = new Color32(78,255,0,255);
+            cbbutton3.pressedColor = new Color32(78,255,0,255);
+            cbbutton3.highlightedColor = new Color32(78,255,0,255);
+             button3.colors = cbbutton3;
              button3.interactable = false;
         }
         
@@ -752,11 +752,11 @@ public class Gamemanager : MonoBehaviour
             mark++;
 
         button3.interactable = false;
-         var clouwha = button3.colors;
-           clouwha.normalColor = new Color32(78,255,0,255);
-            clouwha.pressedColor = new Color32(78,255,0,255);
-            clouwha.highlightedColor = new Color32(78,255,0,255);
-              button3.colors = clouwha;
+         var cbbutton3 = button3.colors;
+           cbbutton3.normalColor = new Color32(78,255,0,255);
+            cbbutton3.pressedColor = new Color32(78,255,0,255);
+            cbbutton3.highlightedColor = new Color32(78,255,0,255);
+              button3.colors = cbbutton3;
         button1.gameObject.SetActive(false);
         
         button4.gameObject.SetActive(false);
@@ -769,28 +769,28 @@ public class Gamemanager : MonoBehaviour
           GetRandombad();
 
          
-            var clouwha = button2.colors;
-           clouwha.normalColor = new Color32(255,36,27,255);
-            clouwha.pressedColor = new Color32(255,36,27,255);
-            clouwha.highlightedColor = new Color32(255,36,27,255);
-              button2.colors = clouwha;
-           var clouwha2 = button3.colors;
-           clouwha2.normalColor = new Color32(255,36,27,255);
-            clouwha2.pressedColor = new Color32(255,36,27,255);
-            clouwha2.highlightedColor = new Color32(255,36,27,255);
-            button3.colors = clouwha2;
+            var cbbutton2 = button2.colors;
+           cbbutton2.normalColor = new Color32(255,36,27,255);
+            cbbutton2.pressedColor = new Color32(255,36,27,255);
+            cbbutton2.highlightedColor = new Color32(255,36,27,255);
+              button2.colors = cbbutton2;
+           var cbbutton3 = button3.colors;
+           cbbutton3.normalColor = new Color32(255,36,27,255);
+            cbbutton3.pressedColor = new Color32(255,36,27,255);
+            cbbutton3.highlightedColor = new Color32(255,36,27,255);
+            button3.colors = cbbutton3;
 
-          var clouwha3 = button1.colors;
-           clouwha3.normalColor = new Color32(255,36,27,255);
-            clouwha3.pressedColor = new Color32(255,36,27,255);
-            clouwha3.highlightedColor = new Color32(255,36,27,255);
-             button1.colors = clouwha3;
+          var cbbutton1 = button1.colors;
+           cbbutton1.normalColor = new Color32(255,36,27,255);
+            cbbutton1.pressedColor = new Color32(255,36,27,255);
+            cbbutton1.highlightedColor = new Color32(255,36,27,255);
+             button1.colors = cbbutton1;
 
-           var clouwha4 = button4.colors;
-           clouwha4.normalColor = new Color32(78,255,0,255);
-            clouwha4.pressedColor = new Color32(78,255,0,255);
-            clouwha4.highlightedColor = new Color32(78,255,0,255);
-             button4.colors = clouwha4;
+           var cbbutton4 = button4.colors;
+           cbbutton4.normalColor = new Color32(78,255,0,255);
+            cbbutton4.pressedColor = new Color32(78,255,0,255);
+            cbbutton4.highlightedColor = new Color32(78,255,0,255);
+             button4.colors = cbbutton4;
              button4.interactable = false;
         }
 
@@ -798,58 +798,58 @@ public class Gamemanager : MonoBehaviour
         {
           GetRandombad();
            
-            var clouwha = button4.colors;
-           clouwha.normalColor = new Color32(255,36,27,255);
-            clouwha.pressedColor = new Color32(255,36,27,255);
-            clouwha.highlightedColor = new Color32(255,36,27,255);
-              button4.colors = clouwha;
+            var cbbutton4 = button4.colors;
+           cbbutton4.normalColor = new Color32(255,36,27,255);
+            cbbutton4.pressedColor = new Color32(255,36,27,255);
+            cbbutton4.highlightedColor = new Color32(255,36,27,255);
+              button4.colors = cbbutton4;
 
-              var clouwha2 = button1.colors;
-           clouwha2.normalColor = new Color32(255,36,27,255);
-            clouwha2.pressedColor = new Color32(255,36,27,255);
-            clouwha2.highlightedColor = new Color32(255,36,27,255);
-            button1.colors = clouwha2;
+              var cbbutton1 = button1.colors;
+           cbbutton1.normalColor = new Color32(255,36,27,255);
+            cbbutton1.pressedColor = new Color32(255,36,27,255);
+            cbbutton1.highlightedColor = new Color32(255,36,27,255);
+            button1.colors = cbbutton1;
 
-            var clouwha3 = button3.colors;
-           clouwha3.normalColor = new Color32(255,36,27,255);
-            clouwha3.pressedColor = new Color32(255,36,27,255);
-            clouwha3.highlightedColor = new Color32(255,36,27,255);
-             button3.colors = clouwha3;
+            var cbbutton3 = button3.colors;
+           cbbutton3.normalColor = new Color32(255,36,27,255);
+            cbbutton3.pressedColor = new Color32(255,36,27,255);
+            cbbutton3.highlightedColor = new Color32(255,36,27,255);
+             button3.colors = cbbutton3;
 
-           var clouwha4 = button2.colors;
-           clouwha4.normalColor = new Color32(78,255,0,255);
-            clouwha4.pressedColor = new Color32(78,255,0,255);
-            clouwha4.highlightedColor = new Color32(78,255,0,255);
-             button2.colors = clouwha4;
+           var cbbutton2 = button2.colors;
+           cbbutton2.normalColor = new Color32(78,255,0,255);
+            cbbutton2.pressedColor = new Color32(78,255,0,255);
+            cbbutton2.highlightedColor = new Color32(78,255,0,255);
+             button2.colors = cbbutton2;
              button2.interactable = false;
         }
 
          if(curentquest.is1fact)
         {
           GetRandombad();
-            var clouwha = button4.colors;
-           clouwha.normalColor = new Color32(255,36,27,255);
-            clouwha.pressedColor = new Color32(255,36,27,255);
-            clouwha.highlightedColor = new Color32(255,36,27,255);
-              button4.colors = clouwha;
+            var cbbutton4 = button4.colors;
+           cbbutton4.normalColor = new Color32(255,36,27,255);
+            cbbutton4.pressedColor = new Color32(255,36,27,255);
+            cbbutton4.highlightedColor = new Color32(255,36,27,255);
+              button4.colors = cbbutton4;
 
-              var clouwha2 = button2.colors;
-           clouwha2.normalColor = new Color32(255,36,27,255);
-            clouwha2.pressedColor = new Color32(255,36,27,255);
-            clouwha2.highlightedColor = new Color32(255,36,27,255);
-            button2.colors = clouwha2;
+              var cbbutton2 = button2.colors;
+           cbbutton2.normalColor = new Color32(255,36,27,255);
+            cbbutton2.pressedColor = new Color32(255,36,27,255);
+            cbbutton2.highlightedColor = new Color32(255,36,27,255);
+            button2.colors = cbbutton2;
 
-            var clouwha3 = button3.colors;
-           clouwha3.normalColor = new Color32(255,36,27,255);
-            clouwha3.pressedColor = new Color32(255,36,27,255);
-            clouwha3.highlightedColor = new Color32(255,36,27,255);
-             button3.colors = clouwha3;
+            var cbbutton3 = button3.colors;
+           cbbutton3.normalColor = new Color32(255,36,27,255);
+            cbbutton3.pressedColor = new Color32(255,36,27,255);
+            cbbutton3.highlightedColor = new Color32(255,36,27,255);
+             button3.colors = cbbutton3;
 
-           var clouwha4 = button1.colors;
-           clouwha4.normalColor = new Color32(78,255,0,255);
-            clouwha4.pressedColor = new Color32(78,255,0,255);
-            clouwha4.highlightedColor = new Color32(78,255,0,255);
-             button1.colors = clouwha4;
+           var cbbutton1 = button1.colors;
+           cbbutton1.normalColor = new Color32(78,255,0,255);
+            cbbutton1.pressedColor = new Color32(78,255,0,255);
+            cbbutton1.highlightedColor = new Color32(78,255,0,255);
+             button1.colors = cbbutton1;
              button1.interactable = false;
         }
         
