@@ -18,7 +18,7 @@ public class Gamemanager : MonoBehaviour
   /// Static for the same reason: the pools of praise and wrong-answer clips persist across reloads
   /// and are refilled in Start once emptied.
   /// </summary>
-  static List<godans> goodd; static List<badans> badd;
+  static List<godans> goodclips; static List<badans> badclips;
   private	questions curentquest;
   private godans curentgood;
    private badans curentbad;
@@ -86,7 +86,7 @@ public class Gamemanager : MonoBehaviour
            /// <summary>
            /// Shows the modaee popup for three seconds of scaled time and then hides it again.
            /// </summary>
-           IEnumerator midd()
+           IEnumerator flashpopup()
            {
                modaee.SetActive(true);
                 yield return new WaitForSeconds(3f);
@@ -94,7 +94,7 @@ public class Gamemanager : MonoBehaviour
            }
            public void ShowPopup()
            {
-               StartCoroutine(midd());
+               StartCoroutine(flashpopup());
            }
 
     // Start is called before the first frame update
@@ -114,14 +114,14 @@ public class Gamemanager : MonoBehaviour
 
           // The clip pools are copied from the inspector arrays only on first use or after being
           // emptied, so removals made in earlier rounds persist between reloads.
-          if (goodd == null || goodd.Count == 0  )
+          if (goodclips == null || goodclips.Count == 0  )
         {
-            goodd = godans.ToList<godans>();
+            goodclips = godans.ToList<godans>();
             Debug.Log("done");
         }
-         if (badd == null || badd.Count == 0 )
+         if (badclips == null || badclips.Count == 0 )
         {
-            badd = badans.ToList<badans>();
+            badclips = badans.ToList<badans>();
             Debug.Log("done");
         }
   // An empty or missing pool means a new game or a finished set; refilling bumps statewin, so
@@ -263,14 +263,14 @@ public class Gamemanager : MonoBehaviour
     /// Waits the full clip length before dropping the question and clip from their pools and
     /// reloading, so the praise is heard completely.
     /// </summary>
-    IEnumerator playsound()
+    IEnumerator playgoodsound()
     {
         modasay.clip = curentgood.nice;
         modasay.Play();
         // Realtime is not used, so this wait also depends on Time.timeScale.
         yield return new WaitForSeconds(modasay.clip.length);
          unansweredquest.Remove(curentquest);
-         goodd.Remove(curentgood);
+         goodclips.Remove(curentgood);
         
      
          questno ++;
@@ -278,15 +278,15 @@ public class Gamemanager : MonoBehaviour
         modasay.clip = curentgood.nice;
     }
      /// <summary>
-     /// Same flow as playsound but with a wrong-answer clip, drawn from the separate bad pool.
+     /// Same flow as playgoodsound but with a wrong-answer clip, drawn from the separate bad pool.
      /// </summary>
-     IEnumerator playsound2()
+     IEnumerator playbadsound()
     {
         modasay.clip = curentbad.WrongAnswerClip;
         modasay.Play();
         yield return new WaitForSeconds(modasay.clip.length);
          unansweredquest.Remove(curentquest);
-        badd.Remove(curentbad);
+        badclips.Remove(curentbad);
         
      
          questno ++;
@@ -298,21 +298,21 @@ public class Gamemanager : MonoBehaviour
    
    
     /// <summary>
-    /// Picks a praise clip from the goodd pool and starts playback; the coroutine does the removal
-    /// and reload.
+    /// Picks a praise clip from the goodclips pool and starts playback; the coroutine does the
+    /// removal and reload.
     /// </summary>
     void GetRandomgood()
     {
-       int randomquest = UnityEngine.Random.Range(0,goodd.Count);
-        curentgood = goodd[randomquest];
-        StartCoroutine(playsound());
+       int randomclip = UnityEngine.Random.Range(0,goodclips.Count);
+        curentgood = goodclips[randomclip];
+        StartCoroutine(playgoodsound());
     }
 
      void GetRandombad()
     {
-       int randomquest = UnityEngine.Random.Range(0,badd.Count);
-        curentbad = badd[randomquest];
-        StartCoroutine(playsound2());
+       int randomclip = UnityEngine.Random.Range(0,badclips.Count);
+        curentbad = badclips[randomclip];
+        StartCoroutine(playbadsound());
     }
 
    
