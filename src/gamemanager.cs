@@ -212,7 +212,7 @@ public class Gamemanager : MonoBehaviour
         Timer.text = timer2.ToString("f0");
         // Scaled delta time, so the countdown stops while Time.timeScale is 0; Start sets it back
         // to 1 on every load.
-        timer2 -= 1*Time.deltaTime;
+        timer2 -= Time.deltaTime;
         // Time-out counts as a skipped question: no mark is added, the question is dropped and the
         // scene reloads.
         if(timer2 <=0f)

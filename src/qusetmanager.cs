@@ -40,7 +40,7 @@ public class qusetmanager : MonoBehaviour
         Numberofqouest.text = questno.ToString();
         timertext.text = timer.ToString("f0");
         // Scaled time, so this countdown halts whenever Time.timeScale is 0.
-        timer -= 1 * Time.deltaTime;
+        timer -= Time.deltaTime;
         if(timer <= 0)
         {
             // With timeScale 0, deltaTime is zero, so timer stays at or below zero. This branch
